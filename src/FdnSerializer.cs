@@ -6,7 +6,6 @@ namespace Dorlalix.P5.Interop.ForeNet
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 
-	using Dorlalix.P5.Interop.Marshalers;
 	using Dorlalix.P5.Interop.Metabase;
 
 	/// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Dorlalix.P5.Interop.Fore;
-using Dorlalix.P5.Interop.ForeCollections;
 using Dorlalix.P5.Interop.ForeSystem;
 using Dorlalix.P5.Interop.Drawing;
 

@@ -4,7 +4,6 @@ namespace Dorlalix.P5.Interop.ForeNet
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using Dorlalix.P5.Interop.Marshalers;
 
     /// <summary>.NET-сборка (PE-файл) сущности «<see cref="T:Dorlalix.P5.Interop.ForeNet.ForeNETAssemblyClass" /> .NET-сборка (PE-файл)» системной модели «<see cref="T:Dorlalix.P5.Interop.ForeNet.ForeNETSystemModelClass" /> Платформа .NET (описание сборок)».</summary>
     [Guid("ACE46304-23ED-4036-9FF0-064D455EFE48"), ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]

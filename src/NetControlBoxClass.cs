@@ -227,4 +227,25 @@ public class NetControlBoxClass : INetControlBox, NetControlBox, INetControlBoxE
     [DispId(0x136)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void DetachHandler([In] int EventCookie);
+    /// <summary>
+    /// The events of INetControlBoxEvents_Event; a subscription goes to the event provider.
+    /// </summary>
+    public virtual extern event INetControlBoxEvents_OnEnterEventHandler OnEnter;
+    public virtual extern event INetControlBoxEvents_OnExitEventHandler OnExit;
+    public virtual extern event INetControlBoxEvents_OnKeyDownEventHandler OnKeyDown;
+    public virtual extern event INetControlBoxEvents_OnKeyPressEventHandler OnKeyPress;
+    public virtual extern event INetControlBoxEvents_OnKeyUpEventHandler OnKeyUp;
+    public virtual extern event INetControlBoxEvents_OnMouseWheelEventHandler OnMouseWheel;
+    public virtual extern event INetControlBoxEvents_OnClickEventHandler OnClick;
+    public virtual extern event INetControlBoxEvents_OnDblClickEventHandler OnDblClick;
+    public virtual extern event INetControlBoxEvents_OnMouseDownEventHandler OnMouseDown;
+    public virtual extern event INetControlBoxEvents_OnMouseUpEventHandler OnMouseUp;
+    public virtual extern event INetControlBoxEvents_OnMouseMoveEventHandler OnMouseMove;
+    public virtual extern event INetControlBoxEvents_OnDragDropEventHandler OnDragDrop;
+    public virtual extern event INetControlBoxEvents_OnDragEnterEventHandler OnDragEnter;
+    public virtual extern event INetControlBoxEvents_OnDragLeaveEventHandler OnDragLeave;
+    public virtual extern event INetControlBoxEvents_OnDragOverEventHandler OnDragOver;
+    public virtual extern event INetControlBoxEvents_OnBeginDragEventHandler OnBeginDrag;
+    public virtual extern event INetControlBoxEvents_OnKeyPreviewEventHandler OnKeyPreview;
+    public virtual extern event INetControlBoxEvents_OnEventEventHandler OnEvent;
 }
