@@ -400,10 +400,3 @@ public interface INetControlBoxEvents : IControlEvents
     [MethodImpl(MethodImplOptions.InternalCall)]
     void OnEvent([In][MarshalAs(UnmanagedType.IDispatch)] object Sender, [In][MarshalAs(UnmanagedType.Interface)] NetControlBoxEventArgs Args);
 }
-
-/// <summary>
-/// ComVisible is false, so this delegate stays on the managed side and is never exposed to the type
-/// library.
-/// </summary>
-[ComVisible(false)]
-public delegate void INetControlBoxEvents_OnBeginDragEventHandler([In][MarshalAs(UnmanagedType.IDispatch)] object Sender, [In][MarshalAs(UnmanagedType.Interface)] BeginDragEventArgs Args);
