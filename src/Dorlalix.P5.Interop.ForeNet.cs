@@ -14,7 +14,7 @@ namespace Dorlalix.P5.Interop.ForeNet
     /// the wrong native method. TypeLibType 4160 is Dispatchable plus Dual, so late-bound callers
     /// reach the same members through the DispId values.
     /// </summary>
-    [ComImport, TypeLibType((short) 4160), Guid("ACE46330-23ED-4036-9FF0-064D455EFE48")]
+    [ComImport, TypeLibType(4160), Guid("ACE46330-23ED-4036-9FF0-064D455EFE48")]
     public interface IForeNETRuntimeForm : IForeNETRuntimeObjectInstance
     {
         /// <summary>
@@ -86,7 +86,7 @@ namespace Dorlalix.P5.Interop.ForeNet
     /// This repeats the base members in the same order as IForeNETRuntimeForm. The form interface
     /// extends this layout, so both must stay in step.
     /// </summary>
-    [ComImport, Guid("ACE46322-23ED-4036-9FF0-064D455EFE48"), TypeLibType((short) 4160)]
+    [ComImport, Guid("ACE46322-23ED-4036-9FF0-064D455EFE48"), TypeLibType(4160)]
     public interface IForeNETRuntimeObjectInstance : IForeNETRuntimeObject
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
@@ -115,7 +115,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         get; }
     }
 
-    [ComImport, Guid("ACE46325-23ED-4036-9FF0-064D455EFE48"), TypeLibType((short) 4160)]
+    [ComImport, Guid("ACE46325-23ED-4036-9FF0-064D455EFE48"), TypeLibType(4160)]
     public interface IForeNETRuntimeMethodBinding : IForeNETRuntimeObject
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
@@ -150,7 +150,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         get; }
     }
 
-    [ComImport, TypeLibType((short) 4160), Guid("ACE46321-23ED-4036-9FF0-064D455EFE48")]
+    [ComImport, TypeLibType(4160), Guid("ACE46321-23ED-4036-9FF0-064D455EFE48")]
     public interface IForeNETRuntimeMethod : IForeNETRuntimeObject
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
@@ -187,7 +187,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         IForeNETRuntimeMethodArgs CreateArgs();
     }
 
-    [ComImport, Guid("ACE4631D-23ED-4036-9FF0-064D455EFE48"), TypeLibType((short) 4160)]
+    [ComImport, Guid("ACE4631D-23ED-4036-9FF0-064D455EFE48"), TypeLibType(4160)]
     public interface IForeNETRuntimeAssembly : IForeNETRuntimeObject
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
@@ -239,7 +239,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         IForeNETRuntimeForm get_Form([In, MarshalAs(UnmanagedType.BStr)] string Name);
     }
 
-    [ComImport, Guid("ACE46307-23ED-4036-9FF0-064D455EFE48"), TypeLibType((short) 4160)]
+    [ComImport, Guid("ACE46307-23ED-4036-9FF0-064D455EFE48"), TypeLibType(4160)]
     public interface IForeNETModuleContent : IForeNETContent
     {
         /// <summary>
@@ -267,7 +267,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         set; }
     }
 
-    [ComImport, Guid("ACE46323-23ED-4036-9FF0-064D455EFE48"), TypeLibType((short) 4160)]
+    [ComImport, Guid("ACE46323-23ED-4036-9FF0-064D455EFE48"), TypeLibType(4160)]
     public interface IForeNETRuntimeMethodArgs : IForeNETRuntimeObject
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
@@ -324,7 +324,7 @@ namespace Dorlalix.P5.Interop.ForeNet
     /// This is the root layout. Every derived interface begins with these three members in this
     /// order.
     /// </summary>
-    [ComImport, TypeLibType((short) 4160), Guid("ACE46320-23ED-4036-9FF0-064D455EFE48")]
+    [ComImport, TypeLibType(4160), Guid("ACE46320-23ED-4036-9FF0-064D455EFE48")]
     public interface IForeNETRuntimeObject
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
@@ -339,7 +339,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         IForeNETRuntimeType GetType();
     }
 
-    [ComImport, TypeLibType((short) 4160), Guid("ACE4631C-23ED-4036-9FF0-064D455EFE48")]
+    [ComImport, TypeLibType(4160), Guid("ACE4631C-23ED-4036-9FF0-064D455EFE48")]
     public interface IForeNETRuntime : IForeNETRuntimeObject
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
