@@ -25,10 +25,10 @@ namespace Dorlalix.P5.Interop.ForeNet
         void Finalize();
 
         /// <summary>
-        /// TypeLibFunc(1) marks the member restricted, which hides it from type-library browsers.
+        /// FRestricted hides the member from type-library browsers.
         /// It still holds a vtable slot and must stay.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x36), TypeLibFunc(1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x36), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IForeNETRuntimeObjectInstance AsObject();
 
@@ -58,7 +58,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// interop glue rather than scripts.
         /// </summary>
         [DispId(0x65)]
-        object NativeVariant { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x65), TypeLibFunc(1)]
+        object NativeVariant { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x65), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.Struct)]
         get; }
 
@@ -78,7 +78,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// A restricted variant of Show and ShowDialog that takes a raw window handle in place of
         /// IWin32Window. bDialog chooses between the modal and modeless paths.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(0x7c)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(0x7c)]
         int ShowH([In] bool bDialog, [In] IntPtr hWnd);
     }
 
@@ -92,7 +92,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
         void Finalize();
 
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x36), TypeLibFunc(1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x36), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IForeNETRuntimeObjectInstance AsObject();
 
@@ -110,7 +110,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         get; }
 
         [DispId(0x65)]
-        object NativeVariant { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(0x65)]
+        object NativeVariant { [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(0x65)]
         [return: MarshalAs(UnmanagedType.Struct)]
         get; }
     }
@@ -121,7 +121,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
         void Finalize();
 
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(0x36)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(0x36)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IForeNETRuntimeObjectInstance AsObject();
 
@@ -156,7 +156,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
         void Finalize();
 
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x36), TypeLibFunc(1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x36), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IForeNETRuntimeObjectInstance AsObject();
 
@@ -193,7 +193,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
         void Finalize();
 
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x36), TypeLibFunc(1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x36), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IForeNETRuntimeObjectInstance AsObject();
 
@@ -224,9 +224,9 @@ namespace Dorlalix.P5.Interop.ForeNet
         void Run();
 
         [DispId(0x6c)]
-        IForeNETAssembly Assembly { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6c), TypeLibFunc(1)]
+        IForeNETAssembly Assembly { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6c), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(0x6c)]
+        get; [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(0x6c)]
         [param: In, MarshalAs(UnmanagedType.Interface)]
         set; }
 
@@ -246,14 +246,14 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// The MarshalType string binds to an exact assembly version and public key token. That
         /// assembly must be deployed with this exact identity, or marshaling fails at the call.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(12), TypeLibFunc(1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(12), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "Dorlalix.P5.Interop.Marshalers.ForeIStreamMarshaler, Dorlalix.P5.Interop.Marshalers, Version=5.23.10135.149, Culture=neutral, PublicKeyToken=4d4e6beada9c75bf")]
         Stream SaveStd([MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="Dorlalix.P5.Interop.Marshalers.ForeIStreamMarshaler, Dorlalix.P5.Interop.Marshalers, Version=5.23.10135.149, Culture=neutral, PublicKeyToken=4d4e6beada9c75bf"), In, Optional, DefaultParameterValue(null)] Stream pStream, [DefaultParameterValue(0), In, Optional] int Options);
 
         /// <summary>
         /// Both members are restricted. Options defaults to 0 when omitted.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(14), TypeLibFunc(1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(14), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         void LoadStd([MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="Dorlalix.P5.Interop.Marshalers.ForeIStreamMarshaler, Dorlalix.P5.Interop.Marshalers, Version=5.23.10135.149, Culture=neutral, PublicKeyToken=4d4e6beada9c75bf"), In] Stream pStream, [Optional, DefaultParameterValue(0), In] int Options);
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10)]
@@ -273,7 +273,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
         void Finalize();
 
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x36), TypeLibFunc(1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x36), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IForeNETRuntimeObjectInstance AsObject();
 
@@ -315,7 +315,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// This returns the parameter name at Index. It is restricted.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc(1), DispId(0x6a)]
+        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(0x6a)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_ArgName([In] int Index);
     }
@@ -330,7 +330,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
         void Finalize();
 
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(0x36)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(0x36)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IForeNETRuntimeObjectInstance AsObject();
 
@@ -345,7 +345,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x34)]
         void Finalize();
 
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(0x36)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted), DispId(0x36)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IForeNETRuntimeObjectInstance AsObject();
 

@@ -27,7 +27,7 @@ namespace Dorlalix.P5.Interop.ForeNet
 		[DispId(-4)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalCookie = "", MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-		[TypeLibFunc(1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		new System.Collections.IEnumerator GetEnumerator();
 
 		/// <summary>
@@ -126,13 +126,13 @@ namespace Dorlalix.P5.Interop.ForeNet
 		/// runtime.
 		/// </summary>
 		[DispId(12)]
-		[TypeLibFunc(1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalCookie = "", MarshalType = "Dorlalix.P5.Interop.Marshalers.ForeIStreamMarshaler,Dorlalix.P5.Interop.Marshalers, Version=5.23.10135.149, Culture=neutral, PublicKeyToken=4d4e6beada9c75bf")]
 		System.IO.Stream SaveStd([In][MarshalAs(UnmanagedType.CustomMarshaler, MarshalCookie = "", MarshalType = "Dorlalix.P5.Interop.Marshalers.ForeIStreamMarshaler, Dorlalix.P5.Interop.Marshalers, Version=5.23.10135.149, Culture=neutral, PublicKeyToken=4d4e6beada9c75bf")] System.IO.Stream pStream = null, [In] int Options = 0);
 
 		[DispId(14)]
-		[TypeLibFunc(1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void LoadStd([In][MarshalAs(UnmanagedType.CustomMarshaler, MarshalCookie = "", MarshalType = "Dorlalix.P5.Interop.Marshalers.ForeIStreamMarshaler, Dorlalix.P5.Interop.Marshalers, Version=5.23.10135.149, Culture=neutral, PublicKeyToken=4d4e6beada9c75bf")] System.IO.Stream pStream, [In] int Options = 0);
 
@@ -153,13 +153,13 @@ namespace Dorlalix.P5.Interop.ForeNet
 		/// because COM calls bind by slot order and a mismatch would call the wrong native method.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[DispId(12)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalCookie = "", MarshalType = "Dorlalix.P5.Interop.Marshalers.ForeIStreamMarshaler, Dorlalix.P5.Interop.Marshalers, Version=5.23.10135.149, Culture=neutral, PublicKeyToken=4d4e6beada9c75bf")]
 		new System.IO.Stream SaveStd([In][MarshalAs(UnmanagedType.CustomMarshaler, MarshalCookie = "", MarshalType = "Dorlalix.P5.Interop.Marshalers.ForeIStreamMarshaler, Dorlalix.P5.Interop.Marshalers, Version=5.23.10135.149, Culture=neutral, PublicKeyToken=4d4e6beada9c75bf")] System.IO.Stream pStream = null, [In] int Options = 0);
 
 		[DispId(14)]
-		[TypeLibFunc(1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		new void LoadStd([In][MarshalAs(UnmanagedType.CustomMarshaler, MarshalCookie = "", MarshalType = "Dorlalix.P5.Interop.Marshalers.ForeIStreamMarshaler,Dorlalix.P5.Interop.Marshalers, Version=5.23.10135.149, Culture=neutral, PublicKeyToken=4d4e6beada9c75bf")] System.IO.Stream pStream, [In] int Options = 0);
 
@@ -195,8 +195,8 @@ namespace Dorlalix.P5.Interop.ForeNet
 		[DispId(102)]
 		IForeCallbackInfo Callback
 		{
-			[DispId(102), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)][return: MarshalAs(UnmanagedType.Interface)] get;
-			[DispId(102), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)] set;
+			[DispId(102), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)][return: MarshalAs(UnmanagedType.Interface)] get;
+			[DispId(102), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)] set;
 		}
 
 		/// <summary>
@@ -214,21 +214,21 @@ namespace Dorlalix.P5.Interop.ForeNet
 		IForeNETBuiltinAssemblies BuiltinAssemblies
 		{
 			[DispId(106), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Interface)] get;
-			[DispId(106), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)] set;
+			[DispId(106), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)] set;
 		}
 
 		[DispId(108)]
 		IForeNETRuntime Runtime
 		{
-			[DispId(108), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)][return: MarshalAs(UnmanagedType.Interface)] get;
-			[DispId(108), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)] set;
+			[DispId(108), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)][return: MarshalAs(UnmanagedType.Interface)] get;
+			[DispId(108), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)] set;
 		}
 
 		[DispId(110)]
 		int Options
 		{
-			[DispId(110), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)] get;
-			[DispId(110), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)] set;
+			[DispId(110), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)] get;
+			[DispId(110), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)] set;
 		}
 
 		/// <summary>
@@ -239,15 +239,15 @@ namespace Dorlalix.P5.Interop.ForeNet
 		[IndexerName("Res")]
 		object this[[In][MarshalAs(UnmanagedType.BStr)] string Tag]
 		{
-			[DispId(112), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)][return: MarshalAs(UnmanagedType.IUnknown)] get;
-			[DispId(112), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)][param: MarshalAs(UnmanagedType.IUnknown)] set;
+			[DispId(112), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)][return: MarshalAs(UnmanagedType.IUnknown)] get;
+			[DispId(112), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)][param: MarshalAs(UnmanagedType.IUnknown)] set;
 		}
 
 		[DispId(114)]
 		IForeNETTextResolver TextResolver
 		{
-			[DispId(114), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)][return: MarshalAs(UnmanagedType.Interface)] get;
-			[DispId(114), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)] set;
+			[DispId(114), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)][return: MarshalAs(UnmanagedType.Interface)] get;
+			[DispId(114), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)] set;
 		}
 
 		/// <summary>
@@ -257,12 +257,12 @@ namespace Dorlalix.P5.Interop.ForeNet
 		[DispId(116)]
 		IForeNETMakeArgs Outer
 		{
-			[DispId(116), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)][return: MarshalAs(UnmanagedType.Interface)] get;
+			[DispId(116), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)][return: MarshalAs(UnmanagedType.Interface)] get;
 		}
 
 		[DispId(118)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
-		[TypeLibFunc(1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		IForeNETMakeArgs CreateNested();
 
@@ -273,8 +273,8 @@ namespace Dorlalix.P5.Interop.ForeNet
 		[ComAliasName("Dorlalix.P5.Interop.ForeSystem.OKEY")]
 		uint ModuleSingleKey
 		{
-			[DispId(120), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)][return: ComAliasName("Dorlalix.P5.Interop.ForeSystem.OKEY")] get;
-			[DispId(120), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)][param: ComAliasName("Dorlalix.P5.Interop.ForeSystem.OKEY")] set;
+			[DispId(120), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)][return: ComAliasName("Dorlalix.P5.Interop.ForeSystem.OKEY")] get;
+			[DispId(120), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)][param: ComAliasName("Dorlalix.P5.Interop.ForeSystem.OKEY")] set;
 		}
 
 		/// <summary>
@@ -285,11 +285,11 @@ namespace Dorlalix.P5.Interop.ForeNet
 		[SpecialName]
 		[DispId(121), MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Struct)]
-		[TypeLibFunc(1)]
+		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		object get_Params([In][MarshalAs(UnmanagedType.BStr)] string Name);
 
 		[SpecialName]
-		[DispId(121), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)]
+		[DispId(121), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		void set_Params([In][MarshalAs(UnmanagedType.BStr)] string Name, [In][MarshalAs(UnmanagedType.Struct)] object Result);
 	}
 

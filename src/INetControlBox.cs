@@ -18,33 +18,33 @@ namespace Dorlalix.P5.Interop.ForeNet;
 public interface INetControlBox : IControl
 {
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(105)]
     void Save([In][MarshalAs(UnmanagedType.Interface)] IXMLDOMElement XMLEl);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(106)]
     void Load([In][MarshalAs(UnmanagedType.Interface)] IXMLDOMElement XMLEl);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(107)]
     void AddChild([In][MarshalAs(UnmanagedType.Interface)] IComponent Child);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(108)]
     void RemoveChild([In][MarshalAs(UnmanagedType.Interface)] IComponent Child);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(110)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     void BindComponents([In][MarshalAs(UnmanagedType.Interface)] IForeObject ForeObject);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(111)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [return: MarshalAs(UnmanagedType.BStr)]
     string GetEvent([In] int EventDispId);
 
@@ -53,24 +53,24 @@ public interface INetControlBox : IControl
     /// bound by number over IDispatch, so none of them can be renumbered.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(152)]
     void SetEvent([In] int EventDispId, [In][MarshalAs(UnmanagedType.BStr)] string EventName, [In][MarshalAs(UnmanagedType.BStr)] string EventValue);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(113)]
     void ResolveNames([In][MarshalAs(UnmanagedType.Interface)] IComponent SuperParent);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(114)]
     [return: MarshalAs(UnmanagedType.Interface)]
     IComponent ResolveName([In][MarshalAs(UnmanagedType.BStr)] string Name);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(116)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     void AfterLoad();
 
     /// <summary>
@@ -78,32 +78,32 @@ public interface INetControlBox : IControl
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(118)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     void FreeConnectionPoint([In] bool DoFreeComponent);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(151)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     void BeforeLoad();
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(153)]
     void SetParent([In][MarshalAs(UnmanagedType.Interface)] IControl Parent);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(154)]
     void SaveChildList();
 
     [DispId(155)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     void AfterCreateForm();
 
     [DispId(156)]
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     bool CheckEventAvailable([In] int EventDispId);
 
     /// <summary>
@@ -112,24 +112,24 @@ public interface INetControlBox : IControl
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(158)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     void TestDefault([In][Out] ref bool Default, [In][Out] ref bool Cancel);
 
     /// <summary>
     /// Lock and unlock calls are meant to be used as a pair around batch changes to the children.
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(159)]
     void LockChildsUpdate();
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(160)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     void UnlockChildsUpdate();
 
     [DispId(161)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     void OnBeforeFree();
 
@@ -198,13 +198,13 @@ public interface INetControlBox : IControl
     void SetFocus();
 
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(251)]
     void LockAlign([In] bool Value);
 
     [DispId(253)]
     [MethodImpl(MethodImplOptions.InternalCall)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     tagRECT GetRect();
 
     /// <summary>
@@ -213,7 +213,7 @@ public interface INetControlBox : IControl
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(255)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     bool PreTranslateMessage([In] nint pMsg);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
@@ -221,7 +221,7 @@ public interface INetControlBox : IControl
     [return: MarshalAs(UnmanagedType.Interface)]
     GxImage GetImage();
 
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [DispId(259)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     void PaintControl([In] nint Handle, [In] nint DC, [In] int Left, [In] int Top, [In] int Right, [In] int Bottom);
@@ -231,12 +231,12 @@ public interface INetControlBox : IControl
     /// </summary>
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(261)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     bool NetPreTranslateMessage([In] nint pMsg);
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(262)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     void NetSubclassWindow([In] nint hWnd);
 
     /// <summary>
@@ -253,7 +253,7 @@ public interface INetControlBox : IControl
     /// by a window handle.
     /// </summary>
     [DispId(266)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [SpecialName]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
@@ -263,7 +263,7 @@ public interface INetControlBox : IControl
     /// An indexed property getter whose four arguments follow the same shape as OnWndMessage.
     /// </summary>
     [DispId(268)]
-    [TypeLibFunc(1)]
+    [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
     [SpecialName]
     [MethodImpl(MethodImplOptions.InternalCall)]
     bool get_PreTranslateAccel([In] nint hWnd, [In] int Message, [In] long wParam, [In] long lParam);

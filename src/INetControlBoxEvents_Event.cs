@@ -8,7 +8,7 @@ namespace Dorlalix.P5.Interop.ForeNet;
 /// advises a sink on the control box's connection point.
 /// </summary>
 [ComEventInterface(typeof(INetControlBoxEvents), typeof(INetControlBoxEvents_EventProvider))]
-[TypeLibType(16)]
+[TypeLibType(TypeLibTypeFlags.FHidden)]
 [ComVisible(false)]
 public interface INetControlBoxEvents_Event
 {
