@@ -33,9 +33,9 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// IConnectionPointContainer, so a wrong source fails at construction rather than at the
         /// first subscription. No connection is made yet.
         /// </summary>
-        public INetControlBoxEvents_EventProvider(Object A_1)
+        public INetControlBoxEvents_EventProvider(Object source)
         {
-            m_ConnectionPointContainer = (IConnectionPointContainer)A_1;
+            m_ConnectionPointContainer = (IConnectionPointContainer)source;
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// attached. Adding the same handler twice makes the control call it twice, and it must
         /// then be removed twice.
         /// </summary>
-        public void add_OnEnter(INetControlBoxEvents_OnEnterEventHandler A_1)
+        public void add_OnEnter(INetControlBoxEvents_OnEnterEventHandler handler)
         {
             // Locks on this instance, so all add and remove calls on one provider run one at a
             // time. The finally below releases the lock even when Init or Advise throws.
@@ -84,7 +84,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // The cookie is the only key Unadvise accepts for this connection. Without it the
                 // control would keep calling this sink.
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnEnterDelegate = A_1;
+                a_objSinkHelper.m_OnEnterDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -97,7 +97,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// Removes only the first sink whose OnEnter delegate equals the argument. An unknown
         /// handler, a null argument or a provider with no subscriptions changes nothing.
         /// </summary>
-        public void remove_OnEnter(INetControlBoxEvents_OnEnterEventHandler A_1)
+        public void remove_OnEnter(INetControlBoxEvents_OnEnterEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -115,7 +115,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                         // Delegate equality compares target and method, so a new delegate for the
                         // same method on the same object matches. The null check skips sinks that
                         // carry another event's delegate.
-                        if (a_objSinkHelper.m_OnEnterDelegate != null && a_objSinkHelper.m_OnEnterDelegate == A_1)
+                        if (a_objSinkHelper.m_OnEnterDelegate != null && a_objSinkHelper.m_OnEnterDelegate == handler)
                         {
                             // Removing shifts later entries down. The loop is left right after
                             // this, so the stale count and index are never used again.
@@ -148,7 +148,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// Same pattern as add_OnEnter for OnExit: one sink and one Advise per call, with the
         /// cookie kept for remove_OnExit.
         /// </summary>
-        public void add_OnExit(INetControlBoxEvents_OnExitEventHandler A_1)
+        public void add_OnExit(INetControlBoxEvents_OnExitEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -161,7 +161,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnExitDelegate = A_1;
+                a_objSinkHelper.m_OnExitDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -174,7 +174,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// Same as remove_OnEnter, matching on the OnExit delegate. The count check still covers
         /// sinks of every kind, so this can release the shared connection.
         /// </summary>
-        public void remove_OnExit(INetControlBoxEvents_OnExitEventHandler A_1)
+        public void remove_OnExit(INetControlBoxEvents_OnExitEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -185,7 +185,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnExitDelegate != null && a_objSinkHelper.m_OnExitDelegate == A_1)
+                        if (a_objSinkHelper.m_OnExitDelegate != null && a_objSinkHelper.m_OnExitDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -211,7 +211,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// One sink and one Advise per OnKeyDown handler. Duplicate handlers are advised
         /// separately.
         /// </summary>
-        public void add_OnKeyDown(INetControlBoxEvents_OnKeyDownEventHandler A_1)
+        public void add_OnKeyDown(INetControlBoxEvents_OnKeyDownEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -224,7 +224,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnKeyDownDelegate = A_1;
+                a_objSinkHelper.m_OnKeyDownDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -237,7 +237,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// Removes the first OnKeyDown sink with an equal delegate. It tears the connection down
         /// only if that sink was the last of any kind.
         /// </summary>
-        public void remove_OnKeyDown(INetControlBoxEvents_OnKeyDownEventHandler A_1)
+        public void remove_OnKeyDown(INetControlBoxEvents_OnKeyDownEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -248,7 +248,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnKeyDownDelegate != null && a_objSinkHelper.m_OnKeyDownDelegate == A_1)
+                        if (a_objSinkHelper.m_OnKeyDownDelegate != null && a_objSinkHelper.m_OnKeyDownDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -274,7 +274,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// One sink and one Advise per OnKeyPress handler. Lazily connects through Init when
         /// nothing is attached.
         /// </summary>
-        public void add_OnKeyPress(INetControlBoxEvents_OnKeyPressEventHandler A_1)
+        public void add_OnKeyPress(INetControlBoxEvents_OnKeyPressEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -287,7 +287,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnKeyPressDelegate = A_1;
+                a_objSinkHelper.m_OnKeyPressDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -299,7 +299,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// First match only, compared by delegate equality. A missing handler is a no-op.
         /// </summary>
-        public void remove_OnKeyPress(INetControlBoxEvents_OnKeyPressEventHandler A_1)
+        public void remove_OnKeyPress(INetControlBoxEvents_OnKeyPressEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -310,7 +310,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnKeyPressDelegate != null && a_objSinkHelper.m_OnKeyPressDelegate == A_1)
+                        if (a_objSinkHelper.m_OnKeyPressDelegate != null && a_objSinkHelper.m_OnKeyPressDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -336,7 +336,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// One sink and one Advise per OnKeyUp handler. The cookie is stored before the sink is
         /// listed so that remove can always unadvise it.
         /// </summary>
-        public void add_OnKeyUp(INetControlBoxEvents_OnKeyUpEventHandler A_1)
+        public void add_OnKeyUp(INetControlBoxEvents_OnKeyUpEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -349,7 +349,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnKeyUpDelegate = A_1;
+                a_objSinkHelper.m_OnKeyUpDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -361,7 +361,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// Same removal rule as remove_OnEnter, for OnKeyUp sinks.
         /// </summary>
-        public void remove_OnKeyUp(INetControlBoxEvents_OnKeyUpEventHandler A_1)
+        public void remove_OnKeyUp(INetControlBoxEvents_OnKeyUpEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -372,7 +372,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnKeyUpDelegate != null && a_objSinkHelper.m_OnKeyUpDelegate == A_1)
+                        if (a_objSinkHelper.m_OnKeyUpDelegate != null && a_objSinkHelper.m_OnKeyUpDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -397,7 +397,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// One sink and one Advise per OnMouseWheel handler.
         /// </summary>
-        public void add_OnMouseWheel(INetControlBoxEvents_OnMouseWheelEventHandler A_1)
+        public void add_OnMouseWheel(INetControlBoxEvents_OnMouseWheelEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -410,7 +410,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnMouseWheelDelegate = A_1;
+                a_objSinkHelper.m_OnMouseWheelDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -422,7 +422,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// Removes the first equal OnMouseWheel sink. The count of 1 refers to all kinds together.
         /// </summary>
-        public void remove_OnMouseWheel(INetControlBoxEvents_OnMouseWheelEventHandler A_1)
+        public void remove_OnMouseWheel(INetControlBoxEvents_OnMouseWheelEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -433,7 +433,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnMouseWheelDelegate != null && a_objSinkHelper.m_OnMouseWheelDelegate == A_1)
+                        if (a_objSinkHelper.m_OnMouseWheelDelegate != null && a_objSinkHelper.m_OnMouseWheelDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -459,7 +459,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// One sink and one Advise per OnClick handler. Adding the same delegate twice gives two
         /// connections.
         /// </summary>
-        public void add_OnClick(INetControlBoxEvents_OnClickEventHandler A_1)
+        public void add_OnClick(INetControlBoxEvents_OnClickEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -472,7 +472,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnClickDelegate = A_1;
+                a_objSinkHelper.m_OnClickDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -484,7 +484,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// Removes one OnClick subscription per call. A handler added twice needs two calls.
         /// </summary>
-        public void remove_OnClick(INetControlBoxEvents_OnClickEventHandler A_1)
+        public void remove_OnClick(INetControlBoxEvents_OnClickEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -495,7 +495,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnClickDelegate != null && a_objSinkHelper.m_OnClickDelegate == A_1)
+                        if (a_objSinkHelper.m_OnClickDelegate != null && a_objSinkHelper.m_OnClickDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -520,7 +520,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// One sink and one Advise per OnDblClick handler.
         /// </summary>
-        public void add_OnDblClick(INetControlBoxEvents_OnDblClickEventHandler A_1)
+        public void add_OnDblClick(INetControlBoxEvents_OnDblClickEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -533,7 +533,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnDblClickDelegate = A_1;
+                a_objSinkHelper.m_OnDblClickDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -545,7 +545,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// Same removal rule as remove_OnEnter, for OnDblClick sinks.
         /// </summary>
-        public void remove_OnDblClick(INetControlBoxEvents_OnDblClickEventHandler A_1)
+        public void remove_OnDblClick(INetControlBoxEvents_OnDblClickEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -556,7 +556,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnDblClickDelegate != null && a_objSinkHelper.m_OnDblClickDelegate == A_1)
+                        if (a_objSinkHelper.m_OnDblClickDelegate != null && a_objSinkHelper.m_OnDblClickDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -582,7 +582,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// One sink and one Advise per OnMouseDown handler. Lazily connects through Init when
         /// nothing is attached.
         /// </summary>
-        public void add_OnMouseDown(INetControlBoxEvents_OnMouseDownEventHandler A_1)
+        public void add_OnMouseDown(INetControlBoxEvents_OnMouseDownEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -595,7 +595,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnMouseDownDelegate = A_1;
+                a_objSinkHelper.m_OnMouseDownDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -608,7 +608,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// Removes the first equal OnMouseDown sink. When it was the last sink of any kind, the
         /// connection point is released.
         /// </summary>
-        public void remove_OnMouseDown(INetControlBoxEvents_OnMouseDownEventHandler A_1)
+        public void remove_OnMouseDown(INetControlBoxEvents_OnMouseDownEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -619,7 +619,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnMouseDownDelegate != null && a_objSinkHelper.m_OnMouseDownDelegate == A_1)
+                        if (a_objSinkHelper.m_OnMouseDownDelegate != null && a_objSinkHelper.m_OnMouseDownDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -644,7 +644,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// One sink and one Advise per OnMouseUp handler.
         /// </summary>
-        public void add_OnMouseUp(INetControlBoxEvents_OnMouseUpEventHandler A_1)
+        public void add_OnMouseUp(INetControlBoxEvents_OnMouseUpEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -657,7 +657,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnMouseUpDelegate = A_1;
+                a_objSinkHelper.m_OnMouseUpDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -670,7 +670,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// First match only, compared by delegate equality. Null or unknown handlers change
         /// nothing.
         /// </summary>
-        public void remove_OnMouseUp(INetControlBoxEvents_OnMouseUpEventHandler A_1)
+        public void remove_OnMouseUp(INetControlBoxEvents_OnMouseUpEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -681,7 +681,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnMouseUpDelegate != null && a_objSinkHelper.m_OnMouseUpDelegate == A_1)
+                        if (a_objSinkHelper.m_OnMouseUpDelegate != null && a_objSinkHelper.m_OnMouseUpDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -707,7 +707,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// One sink and one Advise per OnMouseMove handler. Every add holds the instance lock for
         /// the Advise round trip.
         /// </summary>
-        public void add_OnMouseMove(INetControlBoxEvents_OnMouseMoveEventHandler A_1)
+        public void add_OnMouseMove(INetControlBoxEvents_OnMouseMoveEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -720,7 +720,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnMouseMoveDelegate = A_1;
+                a_objSinkHelper.m_OnMouseMoveDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -732,7 +732,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// Same removal rule as remove_OnEnter, for OnMouseMove sinks.
         /// </summary>
-        public void remove_OnMouseMove(INetControlBoxEvents_OnMouseMoveEventHandler A_1)
+        public void remove_OnMouseMove(INetControlBoxEvents_OnMouseMoveEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -743,7 +743,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnMouseMoveDelegate != null && a_objSinkHelper.m_OnMouseMoveDelegate == A_1)
+                        if (a_objSinkHelper.m_OnMouseMoveDelegate != null && a_objSinkHelper.m_OnMouseMoveDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -768,7 +768,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// One sink and one Advise per OnDragDrop handler.
         /// </summary>
-        public void add_OnDragDrop(INetControlBoxEvents_OnDragDropEventHandler A_1)
+        public void add_OnDragDrop(INetControlBoxEvents_OnDragDropEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -781,7 +781,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnDragDropDelegate = A_1;
+                a_objSinkHelper.m_OnDragDropDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -794,7 +794,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// Removes the first equal OnDragDrop sink. It tears the connection down only if the list
         /// then holds nothing of any kind.
         /// </summary>
-        public void remove_OnDragDrop(INetControlBoxEvents_OnDragDropEventHandler A_1)
+        public void remove_OnDragDrop(INetControlBoxEvents_OnDragDropEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -805,7 +805,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnDragDropDelegate != null && a_objSinkHelper.m_OnDragDropDelegate == A_1)
+                        if (a_objSinkHelper.m_OnDragDropDelegate != null && a_objSinkHelper.m_OnDragDropDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -830,7 +830,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// One sink and one Advise per OnDragEnter handler.
         /// </summary>
-        public void add_OnDragEnter(INetControlBoxEvents_OnDragEnterEventHandler A_1)
+        public void add_OnDragEnter(INetControlBoxEvents_OnDragEnterEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -843,7 +843,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnDragEnterDelegate = A_1;
+                a_objSinkHelper.m_OnDragEnterDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -855,7 +855,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// Same removal rule as remove_OnEnter, for OnDragEnter sinks.
         /// </summary>
-        public void remove_OnDragEnter(INetControlBoxEvents_OnDragEnterEventHandler A_1)
+        public void remove_OnDragEnter(INetControlBoxEvents_OnDragEnterEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -866,7 +866,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnDragEnterDelegate != null && a_objSinkHelper.m_OnDragEnterDelegate == A_1)
+                        if (a_objSinkHelper.m_OnDragEnterDelegate != null && a_objSinkHelper.m_OnDragEnterDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -892,7 +892,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// One sink and one Advise per OnDragLeave handler. Duplicate delegates are advised
         /// separately.
         /// </summary>
-        public void add_OnDragLeave(INetControlBoxEvents_OnDragLeaveEventHandler A_1)
+        public void add_OnDragLeave(INetControlBoxEvents_OnDragLeaveEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -905,7 +905,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnDragLeaveDelegate = A_1;
+                a_objSinkHelper.m_OnDragLeaveDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -917,7 +917,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// Removes one OnDragLeave subscription per call, matched by delegate equality.
         /// </summary>
-        public void remove_OnDragLeave(INetControlBoxEvents_OnDragLeaveEventHandler A_1)
+        public void remove_OnDragLeave(INetControlBoxEvents_OnDragLeaveEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -928,7 +928,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnDragLeaveDelegate != null && a_objSinkHelper.m_OnDragLeaveDelegate == A_1)
+                        if (a_objSinkHelper.m_OnDragLeaveDelegate != null && a_objSinkHelper.m_OnDragLeaveDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -953,7 +953,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// One sink and one Advise per OnDragOver handler.
         /// </summary>
-        public void add_OnDragOver(INetControlBoxEvents_OnDragOverEventHandler A_1)
+        public void add_OnDragOver(INetControlBoxEvents_OnDragOverEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -966,7 +966,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnDragOverDelegate = A_1;
+                a_objSinkHelper.m_OnDragOverDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -978,7 +978,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// Same removal rule as remove_OnEnter, for OnDragOver sinks.
         /// </summary>
-        public void remove_OnDragOver(INetControlBoxEvents_OnDragOverEventHandler A_1)
+        public void remove_OnDragOver(INetControlBoxEvents_OnDragOverEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -989,7 +989,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnDragOverDelegate != null && a_objSinkHelper.m_OnDragOverDelegate == A_1)
+                        if (a_objSinkHelper.m_OnDragOverDelegate != null && a_objSinkHelper.m_OnDragOverDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -1015,7 +1015,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// One sink and one Advise per OnBeginDrag handler. Lazily connects through Init when
         /// nothing is attached.
         /// </summary>
-        public void add_OnBeginDrag(INetControlBoxEvents_OnBeginDragEventHandler A_1)
+        public void add_OnBeginDrag(INetControlBoxEvents_OnBeginDragEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1028,7 +1028,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnBeginDragDelegate = A_1;
+                a_objSinkHelper.m_OnBeginDragDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -1041,7 +1041,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// Removes the first equal OnBeginDrag sink. When it was the last sink of any kind, the
         /// connection point is released.
         /// </summary>
-        public void remove_OnBeginDrag(INetControlBoxEvents_OnBeginDragEventHandler A_1)
+        public void remove_OnBeginDrag(INetControlBoxEvents_OnBeginDragEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1052,7 +1052,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnBeginDragDelegate != null && a_objSinkHelper.m_OnBeginDragDelegate == A_1)
+                        if (a_objSinkHelper.m_OnBeginDragDelegate != null && a_objSinkHelper.m_OnBeginDragDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -1077,7 +1077,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// One sink and one Advise per OnKeyPreview handler.
         /// </summary>
-        public void add_OnKeyPreview(INetControlBoxEvents_OnKeyPreviewEventHandler A_1)
+        public void add_OnKeyPreview(INetControlBoxEvents_OnKeyPreviewEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1090,7 +1090,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnKeyPreviewDelegate = A_1;
+                a_objSinkHelper.m_OnKeyPreviewDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -1102,7 +1102,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// <summary>
         /// Same removal rule as remove_OnEnter, for OnKeyPreview sinks.
         /// </summary>
-        public void remove_OnKeyPreview(INetControlBoxEvents_OnKeyPreviewEventHandler A_1)
+        public void remove_OnKeyPreview(INetControlBoxEvents_OnKeyPreviewEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1113,7 +1113,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnKeyPreviewDelegate != null && a_objSinkHelper.m_OnKeyPreviewDelegate == A_1)
+                        if (a_objSinkHelper.m_OnKeyPreviewDelegate != null && a_objSinkHelper.m_OnKeyPreviewDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
@@ -1139,7 +1139,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// One sink and one Advise per OnEvent handler, the custom-event channel of the same
         /// connection point.
         /// </summary>
-        public void add_OnEvent(INetControlBoxEvents_OnEventEventHandler A_1)
+        public void add_OnEvent(INetControlBoxEvents_OnEventEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1152,7 +1152,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 Int32 dwCookie = 0;
                 m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 a_objSinkHelper.m_dwCookie = dwCookie;
-                a_objSinkHelper.m_OnEventDelegate = A_1;
+                a_objSinkHelper.m_OnEventDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
             finally
@@ -1165,7 +1165,7 @@ namespace Dorlalix.P5.Interop.ForeNet
         /// Removes the first equal OnEvent sink. The count of 1 refers to all kinds together, so
         /// this can release the shared connection.
         /// </summary>
-        public void remove_OnEvent(INetControlBoxEvents_OnEventEventHandler A_1)
+        public void remove_OnEvent(INetControlBoxEvents_OnEventEventHandler handler)
         {
             System.Threading.Monitor.Enter(this);
             try
@@ -1176,7 +1176,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                     for (Int32 index = 0; index < iEvCount; index++)
                     {
                         INetControlBoxEvents_SinkHelper a_objSinkHelper = (INetControlBoxEvents_SinkHelper)m_aEventSinkHelpers[index];
-                        if (a_objSinkHelper.m_OnEventDelegate != null && a_objSinkHelper.m_OnEventDelegate == A_1)
+                        if (a_objSinkHelper.m_OnEventDelegate != null && a_objSinkHelper.m_OnEventDelegate == handler)
                         {
                             m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(a_objSinkHelper.m_dwCookie);
