@@ -52,7 +52,7 @@ namespace Dorlalix.P5.Interop.ForeNet
             // This ComTypes signature returns no HRESULT, so a source that does not offer the
             // interface throws here. Both fields then stay null, and the next add tries again.
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out a_icpTemp);
-            m_ConnectionPoint = (IConnectionPoint)a_icpTemp;
+            m_ConnectionPoint = a_icpTemp;
             // Created after the lookup so that a failed lookup leaves no list behind. A fresh list
             // also replaces the one nulled by the last remove.
             m_aEventSinkHelpers = new ArrayList();
@@ -77,13 +77,11 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
                 // If Advise throws, the sink never reaches the list, so the list stays as it was
                 // and remove has nothing to find.
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
                 // The cookie is the only key Unadvise accepts for this connection. Without it the
                 // control would keep calling this sink.
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnEnterDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -158,9 +156,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnExitDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -221,9 +217,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnKeyDownDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -284,9 +278,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnKeyPressDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -346,9 +338,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnKeyUpDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -407,9 +397,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnMouseWheelDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -469,9 +457,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnClickDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -530,9 +516,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnDblClickDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -592,9 +576,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnMouseDownDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -654,9 +636,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnMouseUpDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -717,9 +697,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnMouseMoveDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -778,9 +756,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnDragDropDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -840,9 +816,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnDragEnterDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -902,9 +876,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnDragLeaveDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -963,9 +935,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnDragOverDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -1025,9 +995,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnBeginDragDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -1087,9 +1055,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnKeyPreviewDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
@@ -1149,9 +1115,7 @@ namespace Dorlalix.P5.Interop.ForeNet
                 // Create a new Callback Sink
                 INetControlBoxEvents_SinkHelper a_objSinkHelper = new INetControlBoxEvents_SinkHelper();
                 // Get the Cookie as a result of the Advise
-                Int32 dwCookie = 0;
-                m_ConnectionPoint.Advise(a_objSinkHelper, out dwCookie);
-                a_objSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(a_objSinkHelper, out a_objSinkHelper.m_dwCookie);
                 a_objSinkHelper.m_OnEventDelegate = handler;
                 m_aEventSinkHelpers.Add(a_objSinkHelper);
             }
